@@ -1,0 +1,64 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class energyBar : MonoBehaviour
+{
+	public float counter;
+	public bool isFull;
+	public GameObject powerActivator;
+	public GameObject containerBar;
+	public bool activateEffect;
+
+	public energyBar() {
+	}
+
+	public virtual void Start() {
+		isFull = false;
+	}
+
+	public virtual void Update() {
+		float value;
+		Vector3 fullPosition;
+		Vector3 value2;
+		if (!isFull) {
+			counter -= Time.deltaTime * 15f;
+		}
+		if (!(counter >= 0)) {
+			counter = 0f;
+		}
+		if (!(counter <= 100f)) {
+			counter = 100;
+			isFull = true;
+		}
+		if (activateEffect) {
+			powerActivator.SendMessage("click");
+			activateEffect = false;
+		}
+		value = counter / 100f * 2.713964f;
+		fullPosition = gameObject.transform.localScale;
+		fullPosition.x = value;
+		value2 = fullPosition;
+		gameObject.transform.localScale = value2;
+	}
+
+	public virtual void advance() {
+		if (isFull) {
+			activateEffect = true;
+			return;
+		}
+		counter += 10f;
+		shake();
+	}
+
+	public virtual void clear() {
+		counter = 0;
+		isFull = false;
+	}
+
+	public virtual void shake() {
+		containerBar.SendMessage("shake");
+	}
+
+}

@@ -1,0 +1,16 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class onInit : MonoBehaviour
+{
+
+	public onInit() {
+	}
+
+	public virtual void Awake() {
+		Everyplay.StartRecording();
+	}
+
+}

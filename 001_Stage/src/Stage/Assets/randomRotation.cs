@@ -1,0 +1,16 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class randomRotation : MonoBehaviour
+{
+
+	public randomRotation() {
+	}
+
+	public virtual void Start() {
+		transform.Rotate(0f, 0f, (float) UnityEngine.Random.Range(0, 360));
+	}
+
+}

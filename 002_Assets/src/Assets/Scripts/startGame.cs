@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class startGame : MonoBehaviour {
+
+	public GameObject transitionToTapScreen;
+
+	private void click(){
+		transitionToTapScreen.SendMessage ("tryToChangeScene");
+	}
+}
