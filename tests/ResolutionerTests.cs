@@ -1,0 +1,12 @@
+using UnityEngine;
+using Xunit;
+
+public class ResolutionerTests {
+	[Fact]
+	public void AddMarginShrinksEverySideAndSquareInsideRectCentresTheSquare () {
+		Rect margin = new Rect(10, 20, 100, 50).AddMargin(5);
+		Assert.Equal((15f, 25f, 90f, 40f), (margin.x, margin.y, margin.width, margin.height));
+		Rect square = new Rect(10, 20, 100, 40).SquareInsideRect();
+		Assert.Equal((40f, 20f, 40f, 40f), (square.x, square.y, square.width, square.height));
+	}
+}
