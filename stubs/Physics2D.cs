@@ -52,8 +52,8 @@ namespace UnityEngine {
 		}
 
 		static void Touch (BoxCollider2D a, BoxCollider2D b, string message) {
-			if (!a.gameObject.destroyed) Engine.Send(a.gameObject, message, b);
-			if (!b.gameObject.destroyed) Engine.Send(b.gameObject, message, a);
+			Engine.Send(a.gameObject, message, b);
+			Engine.Send(b.gameObject, message, a);
 		}
 	}
 

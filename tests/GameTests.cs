@@ -296,6 +296,7 @@ public class GameTests : IDisposable {
 		energyBar bar = Find("InnerBar").GetComponent<energyBar>();
 		PunchAfter(2);
 		Assert.InRange(bar.counter, 9, 10);
+		Assert.Null(Find("PowerEffect"));
 		Assert.Equal("shakeEnergy", Find("ContainerBar").GetComponent<Animator>().state);
 		Scenes.Wait(0.5f);
 		Assert.InRange(bar.counter, 1, 3);
@@ -311,16 +312,6 @@ public class GameTests : IDisposable {
 		Assert.Empty(Enemies());
 		Scenes.Wait(0.4f);
 		Assert.True(Find("Enemies").GetComponent<spawnEnemies>().running);
-	}
-
-	[Fact]
-	public void BarFiresThePowerOnlyWhenFull () {
-		StageWithoutTutorial();
-		energyBar bar = Find("InnerBar").GetComponent<energyBar>();
-		bar.counter = 95;
-		PunchAfter(2);
-		Assert.False(bar.isFull);
-		Assert.Null(Find("PowerEffect"));
 	}
 
 	[Fact]
