@@ -11,7 +11,7 @@ namespace UnityEngine {
 
 	public enum KeyCode { None, A, D, R, S, W, Return, Space, Escape, LeftArrow, RightArrow, UpArrow, DownArrow }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began }
 
 	public struct Touch {
 		public Vector2 position;
