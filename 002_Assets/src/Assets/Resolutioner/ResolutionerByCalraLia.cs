@@ -11,6 +11,9 @@ public static class ResolutionerExtensionMethods {
 	public static Rect SquareInsideRect(this Rect inputRect) 
 	{
 		float normalizationMargin = (inputRect.width - inputRect.height) * 0.5f;
+		if (normalizationMargin < 0)
+			return new Rect(inputRect.x, inputRect.y - normalizationMargin, 
+			                inputRect.width, inputRect.height + 2 * normalizationMargin);
 		return new Rect(inputRect.x + normalizationMargin, inputRect.y, 
 		                inputRect.width - 2 * normalizationMargin, inputRect.height);
 	}
