@@ -125,10 +125,9 @@ public class spawnEnemies : MonoBehaviour {
 		
 		
 		if ( pop == 1 ){
-			int value = -1;
 		  	Vector3 scale = clone.transform.localScale;
-			float tempVar = scale.x = value;
-			Vector3 tempVar2 = clone.transform.localScale = scale;
+			scale.x = -1;
+			clone.transform.localScale = scale;
 		}
 		
 

@@ -66,11 +66,11 @@ public class transitionToScene : MonoBehaviour {
 	  	if ( inTransition && !disabled ){
 					
 			fadeValue += Time.deltaTime * 3;
-			float newAlphs = Mathf.SmoothStep ( 0 , 1 , fadeValue );
+			float newAlpha = Mathf.SmoothStep ( 0 , 1 , fadeValue );
 
 		  	Color newColor = ( ( SpriteRenderer )fader.GetComponent ( typeof( SpriteRenderer ) ) ).color;
-			float tempVar = newColor.a = newAlphs;
-		  	Color tempVar2 = ( ( SpriteRenderer )fader.GetComponent ( typeof( SpriteRenderer ) ) ).color = newColor;
+			newColor.a = newAlpha;
+		  	( ( SpriteRenderer )fader.GetComponent ( typeof( SpriteRenderer ) ) ).color = newColor;
 
 			if ( fadeValue > 1 ){
 				disabled = true;
