@@ -23,23 +23,10 @@ public class advanceEnemyScript : MonoBehaviour
 
 	public virtual void FixedUpdate() {
 		Vector3 fullPosition;
-		float value;
-		Vector3 value1;
-		int value2;
-		Vector3 fullPosition3;
-		float value3;
-		Vector3 value4;
-		value = to_x;
 		fullPosition = this.transform.position;
-		fullPosition.x = value;
-		value1 = fullPosition;
-		this.transform.position = value1;
-		value2 = this.to_y;
-		fullPosition3 = this.transform.position;
-		value3 = (float) value2;
-		fullPosition3.y = value3;
-		value4 = fullPosition3;
-		this.transform.position = value4;
+		fullPosition.x = to_x;
+		fullPosition.y = to_y;
+		this.transform.position = fullPosition;
 	}
 
 	public virtual void moveForwardEnemy() {
@@ -62,22 +49,11 @@ public class advanceEnemyScript : MonoBehaviour
 	}
 
 	public virtual void setPosition(Vector3 position) {
-		float value;
 		Vector3 fullPosition;
-		Vector3 value2;
-		float value3;
-		Vector3 fullPosition3;
-		Vector3 value4;
-		value = position.x;
 		fullPosition = gameObject.transform.position;
-		fullPosition.x = value;
-		value2 = fullPosition;
-		gameObject.transform.position = value2;
-		value3 = position.y;
-		fullPosition3 = gameObject.transform.position;
-		fullPosition3.y = value3;
-		value4 = fullPosition3;
-		gameObject.transform.position = value4;
+		fullPosition.x = position.x;
+		fullPosition.y = position.y;
+		gameObject.transform.position = fullPosition;
 	}
 
 	public virtual void setDirectionShape(int direction) {

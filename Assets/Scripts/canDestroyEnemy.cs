@@ -49,15 +49,11 @@ public class canDestroyEnemy : MonoBehaviour
 
 	public virtual void createBoomEffect(GameObject enemy) {
 		GameObject boomEffect;
-		float value;
 		Vector3 fullPosition;
-		Vector3 value2;
 		boomEffect = (GameObject) UnityEngine.Object.Instantiate(BoomExplosion, enemy.transform.position, Quaternion.identity);
-		value = boomEffect.transform.localPosition.y + 3;
 		fullPosition = boomEffect.transform.localPosition;
-		fullPosition.y = value;
-		value2 = fullPosition;
-		boomEffect.transform.localPosition = value2;
+		fullPosition.y += 3;
+		boomEffect.transform.localPosition = fullPosition;
 	}
 
 	public virtual void setDirection(int direction) {
@@ -70,27 +66,16 @@ public class canDestroyEnemy : MonoBehaviour
 	}
 
 	public virtual void FixedUpdate() {
-		int value;
 		Vector3 fullPosition;
-		Vector3 value2;
-		int value3;
-		Vector3 fullPosition3;
-		Vector3 value4;
 		if (tickToReturn > 0) {
 			tickToReturn--;
 		}
 		if (tickToReturn < 1) {
 			isActive = false;
-			value = 0;
 			fullPosition = transform.localPosition;
-			fullPosition.x = value;
-			value2 = fullPosition;
-			transform.localPosition = value2;
-			value3 = 0;
-			fullPosition3 = transform.localPosition;
-			fullPosition3.y = value3;
-			value4 = fullPosition3;
-			transform.localPosition = value4;
+			fullPosition.x = 0;
+			fullPosition.y = 0;
+			transform.localPosition = fullPosition;
 		}
 	}
 

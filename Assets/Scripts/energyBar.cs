@@ -19,9 +19,7 @@ public class energyBar : MonoBehaviour
 	}
 
 	public virtual void Update() {
-		float value;
-		Vector3 fullPosition;
-		Vector3 value2;
+		Vector3 scale;
 		if (!isFull) {
 			counter -= Time.deltaTime * 15f;
 		}
@@ -36,11 +34,9 @@ public class energyBar : MonoBehaviour
 			powerActivator.SendMessage("click");
 			activateEffect = false;
 		}
-		value = counter / 100f * 2.713964f;
-		fullPosition = gameObject.transform.localScale;
-		fullPosition.x = value;
-		value2 = fullPosition;
-		gameObject.transform.localScale = value2;
+		scale = gameObject.transform.localScale;
+		scale.x = counter / 100f * 2.713964f;
+		gameObject.transform.localScale = scale;
 	}
 
 	public virtual void advance() {

@@ -14,14 +14,10 @@ public class fadeIntroEffect : MonoBehaviour
 	}
 
 	public virtual void Update() {
-		float value;
-		Color speedAlpha;
-		Color value2;
-		value = Mathf.SmoothStep(0f, 1f, fadeValue);
-		speedAlpha = ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).color;
-		speedAlpha.a = value;
-		value2 = speedAlpha;
-		((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).color = value2;
+		Color color;
+		color = ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).color;
+		color.a = Mathf.SmoothStep(0f, 1f, fadeValue);
+		((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).color = color;
 		fadeValue -= Time.deltaTime * 1.2f;
 		if (!(fadeValue >= 0)) {
 			UnityEngine.Object.Destroy(gameObject);

@@ -10,14 +10,10 @@ public class fixPosition : MonoBehaviour
 	}
 
 	public virtual void Awake() {
-		float value;
 		Vector3 fullPosition;
-		Vector3 value2;
-		value = gameObject.transform.position.y + 2;
 		fullPosition = gameObject.transform.position;
-		fullPosition.y = value;
-		value2 = fullPosition;
-		gameObject.transform.position = value2;
+		fullPosition.y += 2;
+		gameObject.transform.position = fullPosition;
 	}
 
 }

@@ -66,11 +66,7 @@ public class myPlayerController : MonoBehaviour
 
 	public virtual void punchLeft() {
 		int random;
-		int value;
 		Vector3 position;
-		int value2;
-		Vector3 fullPosition;
-		Vector3 fullPosition3;
 		if (!(canPunch)) {
 			return;
 		}
@@ -97,26 +93,16 @@ public class myPlayerController : MonoBehaviour
 		if (random == 6) {
 			animator.Play("punchLeftAnimation6");
 		}
-		value = -4;
-		fullPosition = PunchSprite.transform.localPosition;
-		fullPosition.x = value;
-		position = fullPosition;
-		PunchSprite.transform.localPosition = position;
-		value2 = 0;
-		fullPosition3 = PunchSprite.transform.localPosition;
-		fullPosition3.y = value2;
-		position = fullPosition3;
+		position = PunchSprite.transform.localPosition;
+		position.x = -4;
+		position.y = 0;
 		PunchSprite.transform.localPosition = position;
 		PunchSprite.SendMessage("setDirection", (object)1);
 	}
 
 	public virtual void punchRight() {
 		int random;
-		int value;
 		Vector3 position;
-		int value2;
-		Vector3 fullPosition;
-		Vector3 fullPosition3;
 		if (!(canPunch)) {
 			return;
 		}
@@ -143,15 +129,9 @@ public class myPlayerController : MonoBehaviour
 		if (random == 6) {
 			animator.Play("punchRightAnimation6");
 		}
-		value = 4;
-		fullPosition = PunchSprite.transform.localPosition;
-		fullPosition.x = value;
-		position = fullPosition;
-		PunchSprite.transform.localPosition = position;
-		value2 = 0;
-		fullPosition3 = PunchSprite.transform.localPosition;
-		fullPosition3.y = value2;
-		position = fullPosition3;
+		position = PunchSprite.transform.localPosition;
+		position.x = 4;
+		position.y = 0;
 		PunchSprite.transform.localPosition = position;
 		PunchSprite.SendMessage("setDirection", (object)2);
 	}
@@ -159,12 +139,7 @@ public class myPlayerController : MonoBehaviour
 	public virtual void punchDown() {
 		GameObject effectStab;
 		Vector3 effectStabPosition;
-		int value;
-		Vector3 fullPosition;
-		Vector3 vallue;
-		float value2;
-		Vector3 fullPosition3;
-		Vector3 value3;
+		Vector3 position;
 		if (!(canPunch)) {
 			return;
 		}
@@ -180,28 +155,17 @@ public class myPlayerController : MonoBehaviour
 			effectStabPosition = new Vector3(0.8f, 5.4f, 0f);
 			effectStab.transform.localPosition = effectStabPosition;
 		}
-		value = 0;
-		fullPosition = PunchSprite.transform.localPosition;
-		fullPosition.x = value;
-		vallue = fullPosition;
-		PunchSprite.transform.localPosition = vallue;
-		value2 = -3.5f;
-		fullPosition3 = PunchSprite.transform.localPosition;
-		fullPosition3.y = value2;
-		value3 = fullPosition3;
-		PunchSprite.transform.localPosition = value3;
+		position = PunchSprite.transform.localPosition;
+		position.x = 0;
+		position.y = -3.5f;
+		PunchSprite.transform.localPosition = position;
 		PunchSprite.SendMessage("setDirection", (object)4);
 	}
 
 	public virtual void punchUp() {
 		GameObject effectStab;
 		Vector3 effectStabPosition;
-		int value;
-		Vector3 fullPosition;
-		Vector3 vallue;
-		float value2;
-		Vector3 fullPosition3;
-		Vector3 value3;
+		Vector3 position;
 		if (!(canPunch)) {
 			return;
 		}
@@ -217,16 +181,10 @@ public class myPlayerController : MonoBehaviour
 		} else {
 			animator.Play("upAnimation2");
 		}
-		value = 0;
-		fullPosition = PunchSprite.transform.localPosition;
-		fullPosition.x = value;
-		vallue = fullPosition;
-		PunchSprite.transform.localPosition = vallue;
-		value2 = 3.5f;
-		fullPosition3 = PunchSprite.transform.localPosition;
-		fullPosition3.y = value2;
-		value3 = fullPosition3;
-		PunchSprite.transform.localPosition = value3;
+		position = PunchSprite.transform.localPosition;
+		position.x = 0;
+		position.y = 3.5f;
+		PunchSprite.transform.localPosition = position;
 		PunchSprite.SendMessage("setDirection", (object)3);
 	}
 
