@@ -35,11 +35,11 @@ public class ScoreManager : MonoBehaviour
 	}
 
 	public virtual void updateText() {
-		scoreObject.SendMessage("changeText", (object)score.ToString("00"));
+		scoreObject.SendMessage("changeText", score.ToString("00"));
 	}
 
 	public virtual void updateBesScore() {
-		bestScoreObject.SendMessage("changeText", (object)best.ToString("00"));
+		bestScoreObject.SendMessage("changeText", best.ToString("00"));
 	}
 
 }

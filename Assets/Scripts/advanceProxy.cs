@@ -16,12 +16,12 @@ public class advanceProxy : MonoBehaviour
 	}
 
 	public virtual void setDirection(int direction) {
-		enemyShape.SendMessage("setDirectionShape", (object)direction);
+		enemyShape.SendMessage("setDirectionShape", direction);
 	}
 
 	public virtual void setPosition(Vector3 position) {
-		enemyShape.SendMessage("setPosition", (object)position);
-		enemySprite.SendMessage("setPosition", (object)position);
+		enemyShape.SendMessage("setPosition", position);
+		enemySprite.SendMessage("setPosition", position);
 	}
 
 }

@@ -29,7 +29,7 @@ public class canDestroyEnemy : MonoBehaviour
 			enemy = other.gameObject;
 			createThrowEffect(enemy);
 			createBoomEffect(enemy);
-			enemies.SendMessage("removeEnemy", (object)enemy.transform.parent.gameObject);
+			enemies.SendMessage("removeEnemy", enemy.transform.parent.gameObject);
 			UnityEngine.Object.Destroy(enemy.transform.parent.gameObject);
 			doCameraMove();
 			if (scoreManager.active) {
@@ -43,14 +43,14 @@ public class canDestroyEnemy : MonoBehaviour
 
 	public virtual void createThrowEffect(GameObject enemy) {
 		GameObject enemyThrow;
-		enemyThrow = (GameObject) UnityEngine.Object.Instantiate(EnemyDiePrefab, enemy.transform.position, Quaternion.identity);
-		enemyThrow.SendMessage("setDirection", (object)currentDirection);
+		enemyThrow = UnityEngine.Object.Instantiate(EnemyDiePrefab, enemy.transform.position, Quaternion.identity);
+		enemyThrow.SendMessage("setDirection", currentDirection);
 	}
 
 	public virtual void createBoomEffect(GameObject enemy) {
 		GameObject boomEffect;
 		Vector3 fullPosition;
-		boomEffect = (GameObject) UnityEngine.Object.Instantiate(BoomExplosion, enemy.transform.position, Quaternion.identity);
+		boomEffect = UnityEngine.Object.Instantiate(BoomExplosion, enemy.transform.position, Quaternion.identity);
 		fullPosition = boomEffect.transform.localPosition;
 		fullPosition.y += 3;
 		boomEffect.transform.localPosition = fullPosition;

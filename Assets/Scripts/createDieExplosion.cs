@@ -14,7 +14,7 @@ public class createDieExplosion : MonoBehaviour
 		Vector3 position;
 		GameObject clone;
 		position = new Vector3(-10.41f, -1.82f, 0f);
-		clone = (GameObject) UnityEngine.Object.Instantiate(explosionPrefab, position, Quaternion.identity);
+		clone = UnityEngine.Object.Instantiate(explosionPrefab, position, Quaternion.identity);
 		clone.transform.parent = gameObject.transform;
 	}
 

@@ -15,9 +15,9 @@ public class dontDestroyOnLoad : MonoBehaviour
 	public virtual void Awake() {
 		if (RuntimeServices.EqualityOperator(instance, null)) {
 			DontDestroyOnLoad(transform.gameObject);
-			instance = (object) gameObject;
+			instance = gameObject;
 		} else {
-			if (!RuntimeServices.EqualityOperator(instance, (object) gameObject)) {
+			if (!RuntimeServices.EqualityOperator(instance, gameObject)) {
 				UnityEngine.Object.Destroy(gameObject);
 			}
 		}

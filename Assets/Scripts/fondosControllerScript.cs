@@ -12,7 +12,7 @@ public class fondosControllerScript : MonoBehaviour {
 	void crearFondo(GameObject prefab){
 		GameObject newclone;
 		Vector3 start = new Vector3(0, 0, 0);
-		newclone = (GameObject)Instantiate(prefab, start, Quaternion.identity);
+		newclone = Instantiate(prefab, start, Quaternion.identity);
 		newclone.transform.parent = gameObject.transform;
 		newclone.transform.localPosition=new Vector3(0f, 0f, 0f);
 	}

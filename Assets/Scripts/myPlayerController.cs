@@ -97,7 +97,7 @@ public class myPlayerController : MonoBehaviour
 		position.x = -4;
 		position.y = 0;
 		PunchSprite.transform.localPosition = position;
-		PunchSprite.SendMessage("setDirection", (object)1);
+		PunchSprite.SendMessage("setDirection", 1);
 	}
 
 	public virtual void punchRight() {
@@ -133,7 +133,7 @@ public class myPlayerController : MonoBehaviour
 		position.x = 4;
 		position.y = 0;
 		PunchSprite.transform.localPosition = position;
-		PunchSprite.SendMessage("setDirection", (object)2);
+		PunchSprite.SendMessage("setDirection", 2);
 	}
 
 	public virtual void punchDown() {
@@ -150,7 +150,7 @@ public class myPlayerController : MonoBehaviour
 			if (PlayerPrefs.GetInt("soundEnabled") == 1) {
 				cuchilloSound.Play();
 			}
-			effectStab = (GameObject) UnityEngine.Object.Instantiate(fxDownPrefab);
+			effectStab = UnityEngine.Object.Instantiate(fxDownPrefab);
 			effectStab.transform.parent = gameObject.transform;
 			effectStabPosition = new Vector3(0.8f, 5.4f, 0f);
 			effectStab.transform.localPosition = effectStabPosition;
@@ -159,7 +159,7 @@ public class myPlayerController : MonoBehaviour
 		position.x = 0;
 		position.y = -3.5f;
 		PunchSprite.transform.localPosition = position;
-		PunchSprite.SendMessage("setDirection", (object)4);
+		PunchSprite.SendMessage("setDirection", 4);
 	}
 
 	public virtual void punchUp() {
@@ -174,7 +174,7 @@ public class myPlayerController : MonoBehaviour
 			if (PlayerPrefs.GetInt("soundEnabled") == 1) {
 				cuchilloSound.Play();
 			}
-			effectStab = (GameObject) UnityEngine.Object.Instantiate(fxUpPrefab);
+			effectStab = UnityEngine.Object.Instantiate(fxUpPrefab);
 			effectStab.transform.parent = gameObject.transform;
 			effectStabPosition = new Vector3(2.1f, 5.3f, 0f);
 			effectStab.transform.localPosition = effectStabPosition;
@@ -185,13 +185,13 @@ public class myPlayerController : MonoBehaviour
 		position.x = 0;
 		position.y = 3.5f;
 		PunchSprite.transform.localPosition = position;
-		PunchSprite.SendMessage("setDirection", (object)3);
+		PunchSprite.SendMessage("setDirection", 3);
 	}
 
 	public virtual void createShootRight() {
 		GameObject effectShoot;
 		Vector3 effectShootPosition;
-		effectShoot = (GameObject) UnityEngine.Object.Instantiate(fxRightPrefab);
+		effectShoot = UnityEngine.Object.Instantiate(fxRightPrefab);
 		effectShoot.transform.parent = gameObject.transform;
 		effectShootPosition = new Vector3(5.4f, 5.3f, 0f);
 		effectShoot.transform.localPosition = effectShootPosition;
@@ -200,7 +200,7 @@ public class myPlayerController : MonoBehaviour
 	public virtual void createShootLeft() {
 		GameObject effectShoot;
 		Vector3 effectShootPosition;
-		effectShoot = (GameObject) UnityEngine.Object.Instantiate(fxLeftPrefab);
+		effectShoot = UnityEngine.Object.Instantiate(fxLeftPrefab);
 		effectShoot.transform.parent = gameObject.transform;
 		effectShootPosition = new Vector3(-5.4f, 5.3f, 0f);
 		effectShoot.transform.localPosition = effectShootPosition;

@@ -11,7 +11,7 @@ public class quitOnEscape : MonoBehaviour
 
 	public virtual void Update() {
 		if (Input.GetKeyDown(KeyCode.Escape)) {
-			Debug.Log((object)"Cerrar Aplicacion.");
+			Debug.Log("Cerrar Aplicacion.");
 			Application.Quit();
 		}
 	}

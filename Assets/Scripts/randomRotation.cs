@@ -10,7 +10,7 @@ public class randomRotation : MonoBehaviour
 	}
 
 	public virtual void Start() {
-		transform.Rotate(0f, 0f, (float) UnityEngine.Random.Range(0, 360));
+		transform.Rotate(0f, 0f, UnityEngine.Random.Range(0, 360));
 	}
 
 }
