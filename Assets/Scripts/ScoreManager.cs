@@ -16,7 +16,7 @@ public class ScoreManager : MonoBehaviour
 
 	public virtual void Start() {
 		resetScore();
-		updateBesScore();
+		updateBestScore();
 	}
 
 	public virtual void resetScore() {
@@ -29,7 +29,7 @@ public class ScoreManager : MonoBehaviour
 		score++;
 		if (score > best) {
 			best = score;
-			updateBesScore();
+			updateBestScore();
 		}
 		updateText();
 	}
@@ -38,7 +38,7 @@ public class ScoreManager : MonoBehaviour
 		scoreObject.SendMessage("changeText", score.ToString("00"));
 	}
 
-	public virtual void updateBesScore() {
+	public virtual void updateBestScore() {
 		bestScoreObject.SendMessage("changeText", best.ToString("00"));
 	}
 

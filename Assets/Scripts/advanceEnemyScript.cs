@@ -57,31 +57,31 @@ public class advanceEnemyScript : MonoBehaviour
 	}
 
 	public virtual void setDirectionShape(int direction) {
-		float value = -23.5f;
-		float value2 = -1.54f;
-		float value3 = -0.44f;
-		float value4 = -11.48492f;
-		float value5 = 8.38903f;
-		float value6 = -11.94f;
+		float leftX = -23.5f;
+		float middleY = -1.54f;
+		float rightX = -0.44f;
+		float middleX = -11.48492f;
+		float topY = 8.38903f;
+		float bottomY = -11.94f;
 		currentDirection = direction;
 		if (direction == 1) {
-			to_x = (int) value;
-			to_y = (int) value2;
+			to_x = (int) leftX;
+			to_y = (int) middleY;
 			animator.Play("enemyStandAnimation");
 		}
 		if (direction == 2) {
-			to_x = (int) value3;
-			to_y = (int) value2;
+			to_x = (int) rightX;
+			to_y = (int) middleY;
 			animator.Play("enemyStandAnimation");
 		}
 		if (direction == 3) {
-			to_x = (int) value4;
-			to_y = (int) value5;
+			to_x = (int) middleX;
+			to_y = (int) topY;
 			animator.Play("enemyStandDown");
 		}
 		if (direction == 4) {
-			to_x = (int) value4;
-			to_y = (int) value6;
+			to_x = (int) middleX;
+			to_y = (int) bottomY;
 			animator.Play("enemyStandUp");
 		}
 	}
